@@ -1,0 +1,43 @@
+using Android.OS;
+using Alnotor.Barcoding.Remote;
+
+namespace MobileSMARTS.Zenvotra.Sources.MobileComputers
+{
+    class ZenvotraL2KSMobileComputer : ZenvotraL2MobileComputer
+    {
+        public override bool HasArrows
+        {
+            get { return true; }
+
+        }
+
+        public override bool HasKeyboard
+        {
+            get { return true; }
+
+        }
+
+        public override bool HasNumericKeyboard
+        {
+            get { return true; }
+
+        }
+
+        private string s;
+
+        public override string GetModelAndCode()
+        {
+            if (string.IsNullOrEmpty(s))
+            {
+                s = "L2KS-#DEFAULTSERIALNEEDED#";
+            }
+
+            return s;
+        }
+
+        public override string GetManufacturer()
+        {
+            return Build.Manufacturer;
+        }
+    }
+}

@@ -1,0 +1,39 @@
+using Android.OS;
+using Alnotor.Barcoding.Remote;
+
+namespace MobileSMARTS.Zenvotra.Sources.MobileComputers
+{
+    class ZenvotraL2MobileComputer : RemoteBarcodeDeviceBase
+    {
+        public override string GetModelAndCode()
+        {
+            var serial = Build.Model + "-" + Build.Serial;
+            return serial;
+        }
+
+        public override string GetManufacturer()
+        {
+            return Build.Manufacturer;
+        }
+
+        public override bool HasArrows
+        {
+            get { return false; }
+
+        }
+
+        public override bool HasKeyboard
+        {
+            get { return false; }
+
+        }
+
+        public override bool HasNumericKeyboard
+        {
+            get { return false; }
+
+        }
+
+    }
+
+}

@@ -1,0 +1,26 @@
+using Android.OS;
+using Alnotor.Barcoding.Remote;
+
+namespace MobileSMARTS.Zenvotra.Sources.MobileComputers
+{
+    class ZenvotraL2sMobileComputer : ZenvotraL2MobileComputer
+    {
+        public override bool HasArrows
+        {
+            get { return false; }
+
+        }
+
+        public override bool HasKeyboard
+        {
+            get { return false; }
+
+        }
+
+        public override bool HasNumericKeyboard
+        {
+            get { return false; }
+
+        }
+    }
+}

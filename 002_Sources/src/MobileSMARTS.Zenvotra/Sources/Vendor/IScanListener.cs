@@ -1,0 +1,7 @@
+namespace MobileSMARTS.Zenvotra.Vendor
+{
+    public interface IScanListener
+    {
+        void ScanReceived(string scan);
+    }
+}
