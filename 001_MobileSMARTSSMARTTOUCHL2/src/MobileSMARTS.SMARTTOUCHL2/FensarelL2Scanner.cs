@@ -17,7 +17,7 @@ namespace Alnotor.Warehouse.Compact.Fensarel
     
 
 
-    class FensarelL2Scanner : RemoteBarcodeScannerBase, IScanListener
+    class FensarelL2Scanner : RemoteBarcodeScannerBase, IScanListener, MobileSMARTS.Zenvotra.Vendor.IScanListener
     {
 
         const string ACTION_DATA_CODE_RECEIVED = "com.zenvotra.scanner.ACTION_DATA_CODE_RECEIVED";
@@ -48,7 +48,7 @@ namespace Alnotor.Warehouse.Compact.Fensarel
                 Log("INIT");
                 
                 scanner = new TheRealScannerInterface();
-                scanner.Init(context, new ScanBroadcastReciever(this));
+                scanner.Init(context, new ScanBroadcastReceiver(this));
 
 
                 var prefs = PreferenceManager.GetDefaultSharedPreferences(context);
@@ -376,6 +376,11 @@ namespace Alnotor.Warehouse.Compact.Fensarel
             {
                 Log(e.Message);
             }
+        }
+
+        public void ScanReceived(string scan)
+        {
+            ScanRecieved(scan);
         }
 
         public void ScanRecieved(string scan)

@@ -111,7 +111,7 @@ namespace MobileSMARTS.Zenvotra.Sources
 
         public override bool OnUnbind(Intent intent)
         {
-            ((ZenvotraScanner)scanner).Unbind();
+            ((ZenvotraScanner)scanner)?.Unbind();
             StopSelf();
             return base.OnUnbind(intent);
         }

@@ -11,6 +11,9 @@ using Alnotor.Compact.API23Plus.Utils;
 using Com.Alnotor.Zenvotra;
 
 using MobileSMARTS.Zenvotra.Vendor;
+using Alnotor.Warehouse.Compact.Fensarel;
+using ScanServiceConnection = MobileSMARTS.FensarelL2.Fensarel.ScanServiceConnection;
+using ScanBroadcastReceiver = MobileSMARTS.FensarelL2.Fensarel.ScanBroadcastReceiver;
 
 
 namespace MobileSMARTS.Zenvotra.Sources.Scanners

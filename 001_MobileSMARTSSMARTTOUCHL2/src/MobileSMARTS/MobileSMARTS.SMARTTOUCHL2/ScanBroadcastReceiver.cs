@@ -4,11 +4,11 @@ using Android.Content;
 
 namespace MobileSMARTS.FensarelL2.Fensarel
 {
-    class ScanBroadcastReciever : BroadcastReceiver
+    class ScanBroadcastReceiver : BroadcastReceiver
     {
         const string DATA = "data";
 
-        IScanListener parent;
+        MobileSMARTS.Zenvotra.Vendor.IScanListener parent;
 
         public override void OnReceive(Context context, Intent intent)
         {
@@ -22,12 +22,12 @@ namespace MobileSMARTS.FensarelL2.Fensarel
 
             if (!string.IsNullOrEmpty(scan) && parent != null)
             {
-                parent.ScanRecieved(scan);
+                parent.ScanReceived(scan);
             }
         }
 
 
-        public ScanBroadcastReciever(IScanListener theParent)
+        public ScanBroadcastReceiver(MobileSMARTS.Zenvotra.Vendor.IScanListener theParent)
         {
             parent = theParent;
         }
