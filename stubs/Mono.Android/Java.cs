@@ -87,13 +87,6 @@ namespace Java.Lang
 
     public sealed class Class : Object
     {
-        readonly Type type;
-
-        Class(Type type)
-        {
-            this.type = type;
-        }
-
         public ClassLoader ClassLoader
         {
             get { return new ClassLoader(); }
@@ -101,7 +94,7 @@ namespace Java.Lang
 
         public static Class FromType(Type type)
         {
-            return new Class(type);
+            return new Class();
         }
     }
 }
@@ -217,27 +210,27 @@ namespace Java.Interop
 
             public void InvokeVirtualVoidMethod(string encodedMember, IJavaPeerable self, JniArgumentValue* parameters)
             {
-                JavaBridge.Call(self, encodedMember, parameters);
+                JavaBridge.Call(JavaBridge.Target(self), encodedMember, parameters);
             }
 
             public void InvokeAbstractVoidMethod(string encodedMember, IJavaPeerable self, JniArgumentValue* parameters)
             {
-                JavaBridge.Call(self, encodedMember, parameters);
+                JavaBridge.Call(JavaBridge.Target(self), encodedMember, parameters);
             }
 
             public int InvokeVirtualInt32Method(string encodedMember, IJavaPeerable self, JniArgumentValue* parameters)
             {
-                return (int)JavaBridge.Call(self, encodedMember, parameters);
+                return (int)JavaBridge.Call(JavaBridge.Target(self), encodedMember, parameters);
             }
 
             public bool InvokeVirtualBooleanMethod(string encodedMember, IJavaPeerable self, JniArgumentValue* parameters)
             {
-                return (bool)JavaBridge.Call(self, encodedMember, parameters);
+                return (bool)JavaBridge.Call(JavaBridge.Target(self), encodedMember, parameters);
             }
 
             public JniObjectReference InvokeVirtualObjectMethod(string encodedMember, IJavaPeerable self, JniArgumentValue* parameters)
             {
-                return new JniObjectReference(JavaBridge.ToHandle(JavaBridge.Call(self, encodedMember, parameters)));
+                return new JniObjectReference(JavaBridge.ToHandle(JavaBridge.Call(JavaBridge.Target(self), encodedMember, parameters)));
             }
         }
 
@@ -252,12 +245,12 @@ namespace Java.Interop
 
             public JniObjectReference InvokeObjectMethod(string encodedMember, JniArgumentValue* parameters)
             {
-                return new JniObjectReference(JavaBridge.ToHandle(JavaBridge.CallStatic(members.JniPeerType.JavaClass, encodedMember, parameters)));
+                return new JniObjectReference(JavaBridge.ToHandle(JavaBridge.Call(members.JniPeerType.JavaClass, encodedMember, parameters)));
             }
 
             public bool InvokeBooleanMethod(string encodedMember, JniArgumentValue* parameters)
             {
-                return (bool)JavaBridge.CallStatic(members.JniPeerType.JavaClass, encodedMember, parameters);
+                return (bool)JavaBridge.Call(members.JniPeerType.JavaClass, encodedMember, parameters);
             }
         }
 

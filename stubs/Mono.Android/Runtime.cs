@@ -295,16 +295,11 @@ namespace Java.Interop
             return Activator.CreateInstance(javaClass, arguments);
         }
 
-        internal static object Call(IJavaPeerable self, string encodedMember, JniArgumentValue* values)
+        // Calls a member by its JNI id, on a Java object or, given a class, its static member.
+        internal static object Call(object target, string encodedMember, JniArgumentValue* values)
         {
             var dot = encodedMember.IndexOf('.');
-            return Invoke(Target(self), encodedMember.Substring(0, dot), encodedMember.Substring(dot + 1), values);
-        }
-
-        internal static object CallStatic(Type javaClass, string encodedMember, JniArgumentValue* values)
-        {
-            var dot = encodedMember.IndexOf('.');
-            return Invoke(javaClass, encodedMember.Substring(0, dot), encodedMember.Substring(dot + 1), values);
+            return Invoke(target, encodedMember.Substring(0, dot), encodedMember.Substring(dot + 1), values);
         }
 
         // Calls the method of that name and arity, on the object or, for a class, its static one.
