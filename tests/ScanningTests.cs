@@ -1,5 +1,8 @@
+using System.Collections.Generic;
 using System.Linq;
 using System.Text.RegularExpressions;
+using Android.Views;
+using Com.Zenvotra.Scanner;
 using Xunit;
 using ZenvotraScanner;
 
@@ -77,6 +80,29 @@ public class ScanningTests : Host
 
         Assert.Empty(Scanned(lines));
         Assert.Contains("scan: read \"\"", Err.ToString());
+    }
+
+    // The app's own end of the scanner service's binder interface, keeping the key events it receives.
+    sealed class KeyRecorder : IScanInterfaceStub
+    {
+        public readonly List<KeyEvent> Keys = new List<KeyEvent>();
+        public override void SendKeyEvent(KeyEvent key) { Keys.Add(key); }
+        public override void Scan() { }
+        public override void Stop() { }
+        public override int GetScannerModel() { return 0; }
+    }
+
+    [Fact]
+    public void Scan_KeyEventsAndNoneCrossTheScannerServicesBinder()
+    {
+        var service = new KeyRecorder();
+
+        new IScanInterfaceStub.Proxy(service).SendKeyEvent(new KeyEvent(KeyEventActions.Up, Keycode.AllApps));
+        new IScanInterfaceStub.Proxy(service).SendKeyEvent(null);
+
+        Assert.Equal(KeyEventActions.Up, service.Keys[0].Action);
+        Assert.Equal(Keycode.AllApps, service.Keys[0].KeyCode);
+        Assert.Null(service.Keys[1]);
     }
 
     [Theory]

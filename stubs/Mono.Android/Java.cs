@@ -80,23 +80,6 @@ namespace Java.Lang
         {
         }
     }
-
-    public sealed class ClassLoader : Object
-    {
-    }
-
-    public sealed class Class : Object
-    {
-        public ClassLoader ClassLoader
-        {
-            get { return new ClassLoader(); }
-        }
-
-        public static Class FromType(Type type)
-        {
-            return new Class();
-        }
-    }
 }
 
 namespace Java.IO

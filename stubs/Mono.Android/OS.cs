@@ -61,6 +61,7 @@ namespace Android.OS
 
     public interface IParcelableCreator : IJavaObject
     {
+        Java.Lang.Object CreateFromParcel(Parcel source);
     }
 
     public enum ParcelableWriteFlags
@@ -179,11 +180,6 @@ namespace Android.OS
         public string ReadString()
         {
             return (string)Read();
-        }
-
-        public Java.Lang.Object ReadParcelable(Java.Lang.ClassLoader loader)
-        {
-            return (Java.Lang.Object)Read();
         }
     }
 }

@@ -24,6 +24,8 @@ namespace Android.Views
             KeyCode = code;
         }
 
+        public static IParcelableCreator Creator { get; } = new KeyEventCreator();
+
         public KeyEventActions Action { get; }
 
         public Keycode KeyCode { get; }
@@ -35,7 +37,16 @@ namespace Android.Views
 
         public void WriteToParcel(Parcel dest, ParcelableWriteFlags flags)
         {
-            dest.Write(this);
+            dest.WriteInt((int)Action);
+            dest.WriteInt((int)KeyCode);
+        }
+
+        sealed class KeyEventCreator : Java.Lang.Object, IParcelableCreator
+        {
+            public Java.Lang.Object CreateFromParcel(Parcel source)
+            {
+                return new KeyEvent((KeyEventActions)source.ReadInt(), (Keycode)source.ReadInt());
+            }
         }
     }
 

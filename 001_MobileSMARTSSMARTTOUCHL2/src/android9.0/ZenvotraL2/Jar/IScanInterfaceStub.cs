@@ -54,7 +54,7 @@ namespace Com.Zenvotra.Scanner
 					{
 						data.EnforceInterface(descriptor);
 						Android.Views.KeyEvent _arg0;
-						_arg0 = ((Android.Views.KeyEvent)(data.ReadParcelable(Java.Lang.Class.FromType(typeof(Android.Views.KeyEvent)).ClassLoader)));
+						_arg0 = (0 != data.ReadInt()) ? ((Android.Views.KeyEvent)(Android.Views.KeyEvent.Creator.CreateFromParcel(data))) : null;
 						this.SendKeyEvent(_arg0);
 						reply.WriteNoException();
 						return true;
@@ -111,7 +111,15 @@ namespace Com.Zenvotra.Scanner
 				try
 				{
 					_data.WriteInterfaceToken(IScanInterfaceStub.descriptor);
-					key.WriteToParcel(_data, 0);
+					if ((key != null))
+					{
+						_data.WriteInt(1);
+						key.WriteToParcel(_data, 0);
+					}
+					else
+					{
+						_data.WriteInt(0);
+					}
 					remote.Transact(IScanInterfaceStub.TransactionSendKeyEvent, _data, _reply, 0);
 					_reply.ReadException();
 				}
