@@ -96,9 +96,10 @@ public class ScanningTests : Host
     public void Scan_KeyEventsAndNoneCrossTheScannerServicesBinder()
     {
         var service = new KeyRecorder();
+        var proxy = new IScanInterfaceStub.Proxy(service);
 
-        new IScanInterfaceStub.Proxy(service).SendKeyEvent(new KeyEvent(KeyEventActions.Up, Keycode.AllApps));
-        new IScanInterfaceStub.Proxy(service).SendKeyEvent(null);
+        proxy.SendKeyEvent(new KeyEvent(KeyEventActions.Up, Keycode.AllApps));
+        proxy.SendKeyEvent(null);
 
         Assert.Equal(KeyEventActions.Up, service.Keys[0].Action);
         Assert.Equal(Keycode.AllApps, service.Keys[0].KeyCode);

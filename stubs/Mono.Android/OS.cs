@@ -124,7 +124,7 @@ namespace Android.OS
             position = 0;
         }
 
-        internal void Write(object value)
+        void Write(object value)
         {
             values.Add(value);
         }
