@@ -11,23 +11,23 @@ public interface IScanInterface : global::Android.OS.IInterface, global::Android
 
 {
     int ScannerModel {
-            [Register ("getScannerModel", "()I", "GetGetScannerModelHandler:Com.Zenvotra.Scanner.IScanInterfaceInvoker, TelveDex")] get;
-            [Register ("setScannerModel", "(I)V", "GetSetScannerModel_IHandler:Com.Zenvotra.Scanner.IScanInterfaceInvoker, TelveDex")] set;
+            [Register ("getScannerModel", "()I", "GetGetScannerModelHandler:Com.Zenvotra.Scanner.IScanInterfaceInvoker, FensarelL2bindings")] get;
+            [Register ("setScannerModel", "(I)V", "GetSetScannerModel_IHandler:Com.Zenvotra.Scanner.IScanInterfaceInvoker, FensarelL2bindings")] set;
         }
 
-    [Register ("scan", "()V", "GetScanHandler:Com.Zenvotra.Scanner.IScanInterfaceInvoker, TelveDex")]
+    [Register ("scan", "()V", "GetScanHandler:Com.Zenvotra.Scanner.IScanInterfaceInvoker, FensarelL2bindings")]
     void Scan ();
 
-    [Register ("sendCommand", "(Ljava/lang/String;)V", "GetSendCommand_Ljava_lang_String_Handler:Com.Zenvotra.Scanner.IScanInterfaceInvoker, TelveDex")]
+    [Register ("sendCommand", "(Ljava/lang/String;)V", "GetSendCommand_Ljava_lang_String_Handler:Com.Zenvotra.Scanner.IScanInterfaceInvoker, FensarelL2bindings")]
     void SendCommand (string p0);
 
-    [Register ("sendKeyEvent", "(Landroid/view/KeyEvent;)V", "GetSendKeyEvent_Landroid_view_KeyEvent_Handler:Com.Zenvotra.Scanner.IScanInterfaceInvoker, TelveDex")]
+    [Register ("sendKeyEvent", "(Landroid/view/KeyEvent;)V", "GetSendKeyEvent_Landroid_view_KeyEvent_Handler:Com.Zenvotra.Scanner.IScanInterfaceInvoker, FensarelL2bindings")]
     void SendKeyEvent (global::Android.Views.KeyEvent p0);
 
-    [Register ("sendQuery", "(Ljava/lang/String;Lcom/zenvotra/scanner/ICallBack;)V", "GetSendQuery_Ljava_lang_String_Lcom_zenvotra_scanner_ICallBack_Handler:Com.Zenvotra.Scanner.IScanInterfaceInvoker, TelveDex")]
+    [Register ("sendQuery", "(Ljava/lang/String;Lcom/zenvotra/scanner/ICallBack;)V", "GetSendQuery_Ljava_lang_String_Lcom_zenvotra_scanner_ICallBack_Handler:Com.Zenvotra.Scanner.IScanInterfaceInvoker, FensarelL2bindings")]
     void SendQuery (string p0, global::Com.Zenvotra.Scanner.ICallBack p1);
 
-    [Register ("stop", "()V", "GetStopHandler:Com.Zenvotra.Scanner.IScanInterfaceInvoker, TelveDex")]
+    [Register ("stop", "()V", "GetStopHandler:Com.Zenvotra.Scanner.IScanInterfaceInvoker, FensarelL2bindings")]
     void Stop ();
 }
 }
