@@ -4,14 +4,6 @@ using Android.Runtime;
 using Android.Views;
 using Android.Widget;
 using Android.OS;
-using Android;
-using Android.Provider;
-using static Android.InputMethodServices.Keyboard;
-using static Android.Widget.TableLayout;
-using Android.Icu.Text;
-using Android.Views.InputMethods;
-using Alnotor.Barcoding;
-using Android.Hardware;
 
 namespace MobileSMARTS.FensarelL2
 {

@@ -6,7 +6,6 @@ using Alnotor.Barcoding.Remote;
 using Android.Util;
 using Android.OS;
 using Alnotor.Compact.API23Plus.Utils;
-using static Android.Resource;
 using MobileSMARTS.FensarelL2;
 
 namespace Alnotor.Warehouse.Compact.Fensarel
