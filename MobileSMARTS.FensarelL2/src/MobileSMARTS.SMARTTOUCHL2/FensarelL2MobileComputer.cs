@@ -17,7 +17,7 @@ namespace Alnotor.Warehouse.Compact.Fensarel
 
         public FensarelL2MobileComputer(ZenvotraService smartTouchService) : base()
         {
-            context = (Context)smartTouchService;
+            context = smartTouchService;
         }
 
 

@@ -119,10 +119,10 @@ namespace Alnotor.Warehouse.Compact.Fensarel
             enableSingleType(BarcodeType.DataMatrix, 1);
 
             setEan13CheckSumOn();
-            setInverceDataMatrixOn();
+            setInverseDataMatrixOn();
         }
 
-        private void setInverceDataMatrixOn()
+        private void setInverseDataMatrixOn()
         {
             Android.Util.Log.Debug("FENSAREL", "inverce datamatrix");
             var cmd = "scan1004012=2;";
@@ -197,7 +197,7 @@ namespace Alnotor.Warehouse.Compact.Fensarel
                 }
                 if (type == BarcodeType.DataMatrix)
                 {
-                    setInverceDataMatrixOn();
+                    setInverseDataMatrixOn();
                 }
             }
             catch (Exception ee)
@@ -237,7 +237,7 @@ namespace Alnotor.Warehouse.Compact.Fensarel
                     keyPressed = true;
                     Log("key down");
                     if (((int)e.KeyCode == scanKeyCode)
-                      || ((int)e.KeyCode == (int)Keycode.AllApps)
+                      || (e.KeyCode == Keycode.AllApps)
                       )
                     {
                         if (_isOn)
@@ -265,7 +265,7 @@ namespace Alnotor.Warehouse.Compact.Fensarel
                 keyPressed = false;
                 Log("key up");
                 if (((int)e.KeyCode == scanKeyCode)
-                     || ((int)e.KeyCode == (int)Keycode.AllApps)
+                     || (e.KeyCode == Keycode.AllApps)
                      )
                 {
                     if (_decoding)

@@ -14,8 +14,8 @@ namespace Alnotor.Warehouse.Compact.Fensarel
     [IntentFilter(new[] { "com.alnotor.intent.barcodeDevicePlugin" })]
     class ZenvotraService : RemoteBarcodeDeviceService
     {
-        private const int FOREGROUD_ID = 83723;
-        private object destoySyncObject = new object();
+        private const int FOREGROUND_ID = 83723;
+        private object destroySyncObject = new object();
         bool destroyDone = false;
 
         ManualResetEvent PermissionsGranted = null;
@@ -26,7 +26,7 @@ namespace Alnotor.Warehouse.Compact.Fensarel
         
         private static void StartMyOwnForeground(Service service)
         {
-            ServiceUtils.StartForeground( service, FOREGROUD_ID,  "com.alnotor.android.MobileSMARTS.v3.SmartTouch",
+            ServiceUtils.StartForeground( service, FOREGROUND_ID,  "com.alnotor.android.MobileSMARTS.v3.SmartTouch",
                             "Сервис поддержки сканера", Resource.Mipmap.ic_launcher,
                              "Mobile SMARTS: Сканер ШК", "Активирован");
 
@@ -69,7 +69,7 @@ namespace Alnotor.Warehouse.Compact.Fensarel
         public override void OnDestroy()
         {
 
-            lock (destoySyncObject)
+            lock (destroySyncObject)
             {
                 if (destroyDone)
                 {
