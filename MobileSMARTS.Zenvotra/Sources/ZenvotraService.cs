@@ -14,8 +14,7 @@ using Alnotor.Compact.API23Plus.Utils;
 
 using MobileSMARTS.Zenvotra.Sources.MobileComputers;
 using MobileSMARTS.Zenvotra.Sources.Scanners;
-
-using scanner=Alnotor.Barcoding.Remote.RemoteBarcodeScannerBase;
+using MobileSMARTS.FensarelL2;
 
 namespace MobileSMARTS.Zenvotra.Sources
 {
@@ -41,7 +40,7 @@ namespace MobileSMARTS.Zenvotra.Sources
             ServiceUtils.StartForeground(service, FOREGROUND_ID,
                 "com.alnotor.android.MobileSMARTS.Zenvotra",
                 "Сервис поддержки сканера",
-                2131165297,
+                Resource.Mipmap.ic_launcher,
                 "Mobile SMARTS: Сканер ШК",
                 "Активирован");
         }
@@ -157,7 +156,7 @@ namespace MobileSMARTS.Zenvotra.Sources
             }
         }
 
-        protected override scanner CreateRemoteBarcodeScanner()
+        protected override RemoteBarcodeScannerBase CreateRemoteBarcodeScanner()
         {
             permissionsGranted?.WaitOne();
             try
