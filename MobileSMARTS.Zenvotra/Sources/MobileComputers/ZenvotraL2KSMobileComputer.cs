@@ -23,16 +23,16 @@ namespace MobileSMARTS.Zenvotra.Sources.MobileComputers
 
         }
 
-        private string s;
+        private string modelAndCode;
 
         public override string GetModelAndCode()
         {
-            if (string.IsNullOrEmpty(s))
+            if (string.IsNullOrEmpty(modelAndCode))
             {
-                s = "L2KS-#DEFAULTSERIALNEEDED#";
+                modelAndCode = "L2KS-#DEFAULTSERIALNEEDED#";
             }
 
-            return s;
+            return modelAndCode;
         }
 
         public override string GetManufacturer()

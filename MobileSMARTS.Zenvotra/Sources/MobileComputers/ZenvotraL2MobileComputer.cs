@@ -7,8 +7,7 @@ namespace MobileSMARTS.Zenvotra.Sources.MobileComputers
     {
         public override string GetModelAndCode()
         {
-            var serial = Build.Model + "-" + Build.Serial;
-            return serial;
+            return Build.Model + "-" + Build.Serial;
         }
 
         public override string GetManufacturer()

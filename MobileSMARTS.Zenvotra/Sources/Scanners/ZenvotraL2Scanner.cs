@@ -14,8 +14,8 @@ namespace MobileSMARTS.Zenvotra.Sources.Scanners
 
         protected override void OnGlobalKeyDown(View.KeyEventArgs e)
         {
-            var sk = (int)e.KeyCode;
-            if (sk != SCAN_KEY && sk != 284)
+            var keyCode = (int)e.KeyCode;
+            if (keyCode != SCAN_KEY && keyCode != (int)Keycode.AllApps)
             {
                 return;
             }
@@ -24,8 +24,8 @@ namespace MobileSMARTS.Zenvotra.Sources.Scanners
 
         protected override void OnGlobalKeyUp(View.KeyEventArgs e)
         {
-            var sk = (int)e.KeyCode;
-            if (sk != SCAN_KEY && sk != 284)
+            var keyCode = (int)e.KeyCode;
+            if (keyCode != SCAN_KEY && keyCode != (int)Keycode.AllApps)
             {
                 return;
             }

@@ -23,8 +23,8 @@ namespace MobileSMARTS.Zenvotra.Sources.Scanners
 
         protected override void OnGlobalKeyDown(View.KeyEventArgs e)
         {
-            var sk = (int)e.KeyCode;
-            if (sk != SCAN_KEY_CODE_L && sk != SCAN_KEY_CODE_R)
+            var keyCode = (int)e.KeyCode;
+            if (keyCode != SCAN_KEY_CODE_L && keyCode != SCAN_KEY_CODE_R)
             {
                 return;
             }
@@ -33,8 +33,8 @@ namespace MobileSMARTS.Zenvotra.Sources.Scanners
 
         protected override void OnGlobalKeyUp(View.KeyEventArgs e)
         {
-            var sk = (int)e.KeyCode;
-            if (sk != SCAN_KEY_CODE_L && sk != SCAN_KEY_CODE_R)
+            var keyCode = (int)e.KeyCode;
+            if (keyCode != SCAN_KEY_CODE_L && keyCode != SCAN_KEY_CODE_R)
             {
                 return;
             }

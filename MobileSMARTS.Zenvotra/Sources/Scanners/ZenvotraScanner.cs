@@ -236,8 +236,8 @@ namespace MobileSMARTS.Zenvotra.Sources.Scanners
         {
             try
             {
-                var set = BarcodeTypeTranslator.TypeToCommand(type, val);
-                theRealScanner.SendCommand(set);
+                var command = BarcodeTypeTranslator.TypeToCommand(type, val);
+                theRealScanner.SendCommand(command);
                 if (val == 0)
                 {
                     return;
