@@ -11,7 +11,7 @@ namespace Com.Alnotor.Zenvotra
 
 		// Metadata.xml XPath field reference: path="/api/package[@name='com.alnotor.zenvotra']/class[@name='BuildConfig']/field[@name='BUILD_TYPE']"
 		[Register ("BUILD_TYPE")]
-		public const string BuildType = (string) "debug";
+		public const string BuildType = "debug";
 
 		// Metadata.xml XPath field reference: path="/api/package[@name='com.alnotor.zenvotra']/class[@name='BuildConfig']/field[@name='DEBUG']"
 		[Register ("DEBUG")]
@@ -23,15 +23,15 @@ namespace Com.Alnotor.Zenvotra
 
 		// Metadata.xml XPath field reference: path="/api/package[@name='com.alnotor.zenvotra']/class[@name='BuildConfig']/field[@name='LIBRARY_PACKAGE_NAME']"
 		[Register ("LIBRARY_PACKAGE_NAME")]
-		public const string LibraryPackageName = (string) "com.alnotor.zenvotra";
+		public const string LibraryPackageName = "com.alnotor.zenvotra";
 
 		// Metadata.xml XPath field reference: path="/api/package[@name='com.alnotor.zenvotra']/class[@name='BuildConfig']/field[@name='VERSION_CODE']"
 		[Register ("VERSION_CODE")]
-		public const int VersionCode = (int) 1;
+		public const int VersionCode = 1;
 
 		// Metadata.xml XPath field reference: path="/api/package[@name='com.alnotor.zenvotra']/class[@name='BuildConfig']/field[@name='VERSION_NAME']"
 		[Register ("VERSION_NAME")]
-		public const string VersionName = (string) "1.0";
+		public const string VersionName = "1.0";
 
 		// Metadata.xml XPath class reference: path="/api/package[@name='com.alnotor.zenvotra']/class[@name='BuildConfig']"
 		internal static IntPtr class_ref {

@@ -127,8 +127,8 @@ namespace Com.Alnotor.Zenvotra
 			const string __id = "Init.(Landroid/content/Context;Landroid/content/BroadcastReceiver;)V";
 			try {
 				JniArgumentValue* __args = stackalloc JniArgumentValue [2];
-				__args [0] = new JniArgumentValue ((theContext == null) ? IntPtr.Zero : ((global::Java.Lang.Object) theContext).Handle);
-				__args [1] = new JniArgumentValue ((reciever == null) ? IntPtr.Zero : ((global::Java.Lang.Object) reciever).Handle);
+				__args [0] = new JniArgumentValue ((theContext == null) ? IntPtr.Zero : theContext.Handle);
+				__args [1] = new JniArgumentValue ((reciever == null) ? IntPtr.Zero : reciever.Handle);
 				_members.InstanceMethods.InvokeVirtualVoidMethod (__id, this, __args);
 			} finally {
 				global::System.GC.KeepAlive (theContext);

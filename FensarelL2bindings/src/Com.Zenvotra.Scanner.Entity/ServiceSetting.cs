@@ -367,7 +367,7 @@ namespace Com.Zenvotra.Scanner.Entity
 			const string __id = "writeToParcel.(Landroid/os/Parcel;I)V";
 			try {
 				JniArgumentValue* __args = stackalloc JniArgumentValue [2];
-				__args [0] = new JniArgumentValue ((dest == null) ? IntPtr.Zero : ((global::Java.Lang.Object) dest).Handle);
+				__args [0] = new JniArgumentValue ((dest == null) ? IntPtr.Zero : dest.Handle);
 				__args [1] = new JniArgumentValue ((int) flags);
 				_members.InstanceMethods.InvokeVirtualVoidMethod (__id, this, __args);
 			} finally {

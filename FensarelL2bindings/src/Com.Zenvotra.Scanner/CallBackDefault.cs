@@ -63,7 +63,7 @@ namespace Com.Zenvotra.Scanner
                 return;
 
             global::Java.Interop.JniObjectReference o;
-            o = _members.InstanceMethods.StartCreateInstance("()V", ((object)this).GetType(), null);
+            o = _members.InstanceMethods.StartCreateInstance("()V", GetType(), null);
             SetHandle(o.Handle, JniHandleOwnership.TransferLocalRef);
             _members.InstanceMethods.FinishCreateInstance("()V", this, null);
         }
@@ -98,7 +98,7 @@ namespace Com.Zenvotra.Scanner
             try
             {
                 var __args = stackalloc global::Java.Interop.JniArgumentValue[1];
-                __args[0] = new global::Java.Interop.JniArgumentValue((bean == null) ? IntPtr.Zero : ((global::Java.Lang.Object)bean).Handle);
+                __args[0] = new global::Java.Interop.JniArgumentValue((bean == null) ? IntPtr.Zero : bean.Handle);
                 _members.InstanceMethods.InvokeVirtualVoidMethod(__id, this, __args);
             }
             finally

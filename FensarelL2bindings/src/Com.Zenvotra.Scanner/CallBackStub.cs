@@ -70,7 +70,7 @@ namespace Com.Zenvotra.Scanner
                 return;
 
             global::Java.Interop.JniObjectReference o;
-            o = _members.InstanceMethods.StartCreateInstance("()V", ((object)this).GetType(), null);
+            o = _members.InstanceMethods.StartCreateInstance("()V", GetType(), null);
             SetHandle(o.Handle, JniHandleOwnership.TransferLocalRef);
             _members.InstanceMethods.FinishCreateInstance("()V", this, null);
         }
@@ -142,8 +142,8 @@ namespace Com.Zenvotra.Scanner
             {
                 var __args = stackalloc global::Java.Interop.JniArgumentValue[4];
                 __args[0] = new global::Java.Interop.JniArgumentValue(code);
-                __args[1] = new global::Java.Interop.JniArgumentValue((data == null) ? IntPtr.Zero : ((global::Java.Lang.Object)data).Handle);
-                __args[2] = new global::Java.Interop.JniArgumentValue((reply == null) ? IntPtr.Zero : ((global::Java.Lang.Object)reply).Handle);
+                __args[1] = new global::Java.Interop.JniArgumentValue((data == null) ? IntPtr.Zero : data.Handle);
+                __args[2] = new global::Java.Interop.JniArgumentValue((reply == null) ? IntPtr.Zero : reply.Handle);
                 __args[3] = new global::Java.Interop.JniArgumentValue(flags);
                 return _members.InstanceMethods.InvokeVirtualBooleanMethod("onTransact.(ILandroid/os/Parcel;Landroid/os/Parcel;I)Z", this, __args);
             }

@@ -48,7 +48,7 @@ namespace Com.Zenvotra.Scanner
             try
             {
                 var __args = stackalloc global::Java.Interop.JniArgumentValue[1];
-                __args[0] = new global::Java.Interop.JniArgumentValue(p0 == null ? IntPtr.Zero : ((global::Java.Lang.Object)p0).Handle);
+                __args[0] = new global::Java.Interop.JniArgumentValue(p0 == null ? IntPtr.Zero : p0.Handle);
                 _members.InstanceMethods.InvokeAbstractVoidMethod("onSuccess.(Lcom/zenvotra/scanner/entity/Entity;)V", this, __args);
             }
             finally

@@ -47,7 +47,7 @@ namespace Com.Zenvotra.Scanner
         static IntPtr n_AsBinder (IntPtr jnienv, IntPtr native__this)
         {
             global::Com.Zenvotra.Scanner.ICallBack __this = global::Java.Lang.Object.GetObject<global::Com.Zenvotra.Scanner.ICallBack> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
-            return JNIEnv.ToLocalJniHandle (((global::Android.OS.IInterface) __this).AsBinder ());
+            return JNIEnv.ToLocalJniHandle (__this.AsBinder ());
         }
 #pragma warning restore 0169
 

@@ -101,7 +101,7 @@ namespace Com.Zenvotra.Scanner
             if (id_onSuccess_Lcom_zenvotra_scanner_entity_Entity_ == IntPtr.Zero)
                 id_onSuccess_Lcom_zenvotra_scanner_entity_Entity_ = JNIEnv.GetMethodID(class_ref, "onSuccess", "(Lcom/zenvotra/scanner/entity/Entity;)V");
             JValue* __args = stackalloc JValue[1];
-            __args[0] = new JValue(p0 == null ? IntPtr.Zero : ((global::Java.Lang.Object)p0).Handle);
+            __args[0] = new JValue(p0 == null ? IntPtr.Zero : p0.Handle);
             JNIEnv.CallVoidMethod(Handle, id_onSuccess_Lcom_zenvotra_scanner_entity_Entity_, __args);
         }
 
