@@ -2,7 +2,7 @@ using System.IO;
 using Android.OS;
 using Xunit;
 
-// Jobs 1 to 3: the launcher, binding a plug-in, and the device it reports.
+// The launcher, binding a plug-in, and the device it reports.
 public class AppTests : Host
 {
     [Fact]

@@ -6,7 +6,7 @@ using Com.Zenvotra.Scanner;
 using Xunit;
 using ZenvotraScanner;
 
-// Jobs 4 to 8: scanner set-up, scanning, barcode types, the vendor's settings and unbinding, for both plug-ins.
+// Scanner set-up, scanning, barcode types, the vendor's settings and unbinding, for both plug-ins.
 public class ScanningTests : Host
 {
     static readonly string[] L2FirstRun =
