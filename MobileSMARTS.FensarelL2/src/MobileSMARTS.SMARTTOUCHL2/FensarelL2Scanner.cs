@@ -48,6 +48,7 @@ namespace Alnotor.Warehouse.Compact.Fensarel
                 Log("INIT");
                 
                 scanner = new TheRealScannerInterface();
+                StartService();
                 scanner.Init(context, new ScanBroadcastReceiver(this));
 
 
@@ -61,8 +62,6 @@ namespace Alnotor.Warehouse.Compact.Fensarel
                     editor.PutString("firstrun", "false");
                     editor.Commit();
                 }
-
-                StartService();
 
                 Log("INIT OK");
             }

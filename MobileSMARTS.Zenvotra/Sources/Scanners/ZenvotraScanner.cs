@@ -100,6 +100,7 @@ namespace MobileSMARTS.Zenvotra.Sources.Scanners
             {
                 receiver = new ScanBroadcastReceiver(this);
                 theRealScanner = new TheRealScannerInterface();
+                StartService();
                 theRealScanner.Init(context, receiver);
                 var preferences = PreferenceManager.GetDefaultSharedPreferences(context);
                 if (preferences.GetString("firstrun", "") != "false")
@@ -110,8 +111,6 @@ namespace MobileSMARTS.Zenvotra.Sources.Scanners
                     edit?.PutString("firstrun", "false");
                     edit?.Commit();
                 }
-
-                StartService();
             }
             catch (Exception e)
             {
